@@ -3,8 +3,11 @@ using UnityEngine;
 
 namespace DiskController
 {
+    [KSPAddon(KSPAddon.Startup.MainMenu, true)]
     public partial class DiskController : MonoBehaviour
     {
+        CelestialBody diskBody;
+
         void Start()
         {
             diskBody = FlightGlobals.GetBodyByName("Disk");
