@@ -1,7 +1,7 @@
 #:property EnableDefaultCompileItems=true
 // Stand-in for the Unity engine and the game; its first lines do the game's part.
 FlightGlobals.Bodies = args.Select(name => new CelestialBody(name)).ToList();
-typeof(DiskController.DiskController).GetMethod("Start", (System.Reflection.BindingFlags)36).Invoke(new DiskController.DiskController(), null);
+Delegate.CreateDelegate(typeof(Action), new DiskController.DiskController(), "Start").DynamicInvoke();
 FlightGlobals.Bodies.ForEach(Console.WriteLine);
 
 namespace UnityEngine
